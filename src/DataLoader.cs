@@ -213,7 +213,7 @@ public class DataLoader : MonoBehaviour
 
         // The device id is put straight into the JSON text. A quote or backslash in it would break
         // the request body.
-        string jsonString = "{\"deviceId\":\"" + DeviceId.Instance.imei + "\"}";
+        string jsonString = "{\"deviceId\":\"" + deviceAndroid.Instance.imei + "\"}";
 
         Debug.Log("====string-encryption=====" + jsonString);
 
