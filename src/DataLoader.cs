@@ -91,12 +91,12 @@ public class DataLoader : MonoBehaviour
 
     public string paytmNumber;
     public string ImeiEnc;
+    public string facebookLoginEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAZrQ0VFNb56mdOoiPUCTom3I643XPSg2wuk4vBoPjArdkWduPDrpF7d/LO5A9MZA9k=";
+    public string userDataEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAYDevQpfAKd5HOg8lpCFkDuuWSZgVGpOOByppf32dbKy4Q66JDiJ7eTu4OpZzc6KsY=";
+    public string TagpointEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAY0Bqz75oUbhGgacOyaMXmjFYerO7wsw8sgsGoPQQd6NeYfycrkHEHTxO4y209a5P8=";
+    public string LeadeBoardEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAYyigm1mq5zTG+1tI+rOnOgwy/YsVisK1thA3XLbF2w2vvyqXiNcE7mB4c2NDAoyx0=";
     void Start()
     {
-        string facebookLoginEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAZrQ0VFNb56mdOoiPUCTom3I643XPSg2wuk4vBoPjArdkWduPDrpF7d/LO5A9MZA9k=";
-        string userDataEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAYDevQpfAKd5HOg8lpCFkDuuWSZgVGpOOByppf32dbKy4Q66JDiJ7eTu4OpZzc6KsY=";
-        string TagpointEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAY0Bqz75oUbhGgacOyaMXmjFYerO7wsw8sgsGoPQQd6NeYfycrkHEHTxO4y209a5P8=";
-        string LeadeBoardEnc = "FaxcvlbRQMiAS+ZFlRQlqCe2YuzLgoWt4jbdEE9RvAYyigm1mq5zTG+1tI+rOnOgwy/YsVisK1thA3XLbF2w2vvyqXiNcE7mB4c2NDAoyx0=";
 
         // The first DataLoader to start becomes the shared instance. Later ones keep running but
         // do not replace it.

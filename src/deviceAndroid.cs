@@ -13,6 +13,7 @@ public class deviceAndroid : MonoBehaviour
 
     void Start()
     {
+        Instance = this;
         // Read outside the try block, so this device id is logged even if the Android lookup
         // fails.
         string device_id = SystemInfo.deviceUniqueIdentifier;
