@@ -408,6 +408,11 @@ public class DataLoader : MonoBehaviour
         Debug.Log("====DownloadHandlerbuffe-Tag-1=====" + MainMenuScript.howManyPlayers);
         Debug.Log("====DownloadHandlerbuffe-Tag-2=====" + MainMenuScript.howManyPlayers);
 
+        useNameList.Clear();
+        countryList.Clear();
+        total.Clear();
+        amount.Clear();
+
         string LeaderBoardUnique = PlayerPrefs.GetString("unique");
         string LeaderboardToken = PlayerPrefs.GetString("token");
 
@@ -471,9 +476,6 @@ public class DataLoader : MonoBehaviour
             // Prize amounts come from the separate "winner" array, matched to "data" by position
             // only. Row i's amount belongs to whoever sits at index i in "winner".
             price1 = (string)jsonNode["winner"][i][1];
-            // The lists are only ever appended to and never cleared. Row i reads list[i], so on a
-            // second call the labels keep showing the first call's values while the lists grow to
-            // twenty.
             amount.Add(price1);
 
             // The shown currency suffix is fixed and does not depend on the country in the row.

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -24,6 +25,9 @@ public class GameServer
         new { id = 3, name = "Gold", point = 50 },
         new { id = 4, name = "Platinum", point = 100 }
     };
+
+    // The prize for each rank of the leaderboard.
+    public static readonly int[] prizes = { 1000, 500, 300, 200, 100, 100, 50, 50, 50, 50 };
 
     // The players by device id.
     public readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
@@ -54,6 +58,28 @@ public class GameServer
         if (route == "/login")
         {
             return Login((string)body["deviceId"]);
+        }
+        Player player = players.Values.FirstOrDefault(p => p.unique_id == (string)body["uniqueId"] && p.token == (string)body["token"]);
+        if (player == null)
+        {
+            return new { message = "invalid token" };
+        }
+        switch (route)
+        {
+            case "/userdata":
+                player.paytm_no = (string)body["paytm_no"];
+                player.country = (string)body["country"];
+                return new { data = new { paytm_no = player.paytm_no, country = player.country } };
+            case "/tagpoint":
+                player.total += int.Parse((string)body["point"]);
+                return new { data = new { total = player.total } };
+            case "/leaderboard":
+                List<Player> top = players.Values.OrderByDescending(p => p.total).Take(10).ToList();
+                return new
+                {
+                    data = top.Select(p => new { name = p.name, country = p.country, total = p.total }),
+                    winner = top.Select((p, rank) => new { name = p.name, prize = prizes[rank] })
+                };
         }
         return new { message = "no such route" };
     }
