@@ -456,8 +456,9 @@ public class DataLoader : MonoBehaviour
 
             // Masks the name as its first two characters, six asterisks, then the characters at
             // index 8 and 9. For example, a ten-character name "abcdefghij" shows as "ab******ij".
-            // Any name shorter than ten characters throws here and stops the rest of the loop.
-            newUserName = nameUser[0].ToString() + nameUser[1].ToString() + "******" + nameUser[8].ToString() + nameUser[9].ToString();
+            // A name shorter than ten characters is padded with spaces to ten first.
+            string paddedName = nameUser.PadRight(10);
+            newUserName = paddedName[0].ToString() + paddedName[1].ToString() + "******" + paddedName[8].ToString() + paddedName[9].ToString();
             Debug.Log("=================" + newUserName);
 
             useNameList.Add(newUserName);

@@ -87,6 +87,13 @@ public class ServiceTests
         Assert.Equal("le******00", loader.useNameText[0].text);
         Assert.Equal("21000", loader.totalText[0].text);
         Assert.Equal("le******09", loader.useNameText[1].text);
+
+        // A name shorter than ten characters is masked too, and the rows below it are still filled.
+        Award("short", 30000);
+        loader.StartCoroutine(loader.LeaderBoardWebservice());
+
+        Assert.Equal("sh******  ", loader.useNameText[0].text);
+        Assert.Equal("le******02", loader.useNameText[9].text);
     }
 
     // Logs deviceId in and gives it points through tag1, as a game's end does with tagint 2.
