@@ -229,9 +229,13 @@ public class DataLoader : MonoBehaviour
         Debug.Log("====DownloadHandlerbuffe=====" + request.downloadHandler.text);
 
 
-        // Everything after this line runs only once the request has finished. The reply is parsed
-        // whether or not the request succeeded.
+        // Everything after this line runs only once the request has finished. A request that
+        // failed stops here, so the session saved by an earlier login stays.
         yield return request.SendWebRequest();
+        if (request.result != UnityWebRequest.Result.Success)
+        {
+            yield break;
+        }
 
         string datanew = request.downloadHandler.text.Split('\n')[0];
         Debug.Log("Jjadadasdusaudusaueycrueybruey=====" + datanew);
@@ -435,6 +439,10 @@ public class DataLoader : MonoBehaviour
         request.downloadHandler = downloadHandlerBuffer;
 
         yield return request.SendWebRequest();
+        if (request.result != UnityWebRequest.Result.Success)
+        {
+            yield break;
+        }
 
         string datanew = request.downloadHandler.text.Split('\n')[0];
         Debug.Log("Third-webservicecall==Tag===" + datanew);

@@ -8,12 +8,15 @@ namespace UnityEngine.Networking
 {
     public class UnityWebRequest
     {
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError }
+
         static readonly HttpClient client = new HttpClient();
         readonly string url;
         readonly string method;
         readonly Dictionary<string, string> headers = new Dictionary<string, string>();
         public UploadHandlerRaw uploadHandler;
         public DownloadHandlerBuffer downloadHandler;
+        public Result result = Result.InProgress;
 
         public UnityWebRequest(string url, string method)
         {
@@ -37,11 +40,14 @@ namespace UnityEngine.Networking
             }
             try
             {
-                downloadHandler.text = client.Send(message).Content.ReadAsStringAsync().Result;
+                HttpResponseMessage response = client.Send(message);
+                downloadHandler.text = response.Content.ReadAsStringAsync().Result;
+                result = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
             }
             catch (HttpRequestException)
             {
                 // A connection that fails leaves the download handler empty.
+                result = Result.ConnectionError;
             }
             return new UnityWebRequestAsyncOperation();
         }

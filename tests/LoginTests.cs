@@ -33,5 +33,20 @@ public class LoginTests
         Scene.Login("login-device");
 
         Assert.Equal(player.unique_id, PlayerPrefs.GetString("unique"));
+
+        // A login that doesn't reach the service keeps the session that the last one saved.
+        string login = loader.facebookLoginEnc;
+        loader.facebookLoginEnc = Scene.Unreachable(loader);
+        try
+        {
+            Scene.Login("login-device");
+        }
+        finally
+        {
+            loader.facebookLoginEnc = login;
+        }
+
+        Assert.Equal(player.token, PlayerPrefs.GetString("token"));
+        Assert.Equal("1", loader.tag1);
     }
 }

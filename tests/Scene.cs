@@ -1,3 +1,5 @@
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 
 // The scene that the start builds, once for all the tests, against the stand-in on a port of their own.
@@ -18,4 +20,8 @@ static class Scene
         Camera.main.gameObject.SendMessage("Start");
         return Camera.main.GetComponent<DataLoader>();
     }
+
+    // An endpoint setting that points where nothing listens, encrypted as the start does.
+    public static string Unreachable(DataLoader loader) =>
+        loader.EncryptString("http://127.0.0.1:5082/", SHA256.HashData(Encoding.ASCII.GetBytes("YOUR_URL_KEY")), new byte[16]);
 }

@@ -94,6 +94,21 @@ public class ServiceTests
 
         Assert.Equal("sh******  ", loader.useNameText[0].text);
         Assert.Equal("le******02", loader.useNameText[9].text);
+
+        // A leaderboard that doesn't reach the service leaves the rows as they were.
+        string leaderboard = loader.LeadeBoardEnc;
+        loader.LeadeBoardEnc = Scene.Unreachable(loader);
+        try
+        {
+            Scene.Login("short");
+            loader.StartCoroutine(loader.LeaderBoardWebservice());
+        }
+        finally
+        {
+            loader.LeadeBoardEnc = leaderboard;
+        }
+
+        Assert.Equal("sh******  ", loader.useNameText[0].text);
     }
 
     // Logs deviceId in and gives it points through tag1, as a game's end does with tagint 2.
