@@ -37,8 +37,8 @@ public class deviceAndroid : MonoBehaviour
                 try
                 {
                     // Only on Android does this replace imei with the value from the telephony
-                    // service. A failure is caught and leaves the earlier identifier in place.
-                    imei = phone_obj.Call<string>("getDeviceId");
+                    // service. A failure, or no id, leaves the earlier identifier in place.
+                    imei = phone_obj.Call<string>("getDeviceId") ?? imei;
                 }
                 catch (Exception ex)
                 {
