@@ -219,7 +219,7 @@ public class DataLoader : MonoBehaviour
 
         byte[] byteData = Encoding.ASCII.GetBytes(jsonString.ToCharArray());
 
-        UnityWebRequest request = new UnityWebRequest(facebookLoginDec, "POST");
+        using UnityWebRequest request = new UnityWebRequest(facebookLoginDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
         request.SetRequestHeader("x-api-key", "YOUR_API_KEY");
@@ -347,7 +347,7 @@ public class DataLoader : MonoBehaviour
         // If neither flag is set, the body is whatever an earlier call left in jsonstringss. On
         // the first call that is null, and this line throws.
         byte[] byteData = Encoding.ASCII.GetBytes(jsonstringss.ToCharArray());
-        UnityWebRequest request = new UnityWebRequest(userDataDec, "POST");
+        using UnityWebRequest request = new UnityWebRequest(userDataDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
         request.SetRequestHeader("x-api-key", "YOUR_API_KEY");
@@ -393,7 +393,7 @@ public class DataLoader : MonoBehaviour
         // If no branch matched, the body from the previous call is sent again. On the first call
         // it is null, and this line throws.
         byte[] byteData = Encoding.ASCII.GetBytes(jsonStrings.ToCharArray());
-        UnityWebRequest request = new UnityWebRequest(TagpointDec, "POST");
+        using UnityWebRequest request = new UnityWebRequest(TagpointDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
         request.SetRequestHeader("x-api-key", "YOUR_API_KEY");
@@ -430,7 +430,7 @@ public class DataLoader : MonoBehaviour
         Debug.Log("====DownloadHandlerbuffe-Tag-1=====" + LeaderBoardUnique);
 
         byte[] byteData = Encoding.ASCII.GetBytes(jsonStringsa.ToCharArray());
-        UnityWebRequest request = new UnityWebRequest(LeadeBoardDec, "POST");
+        using UnityWebRequest request = new UnityWebRequest(LeadeBoardDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
         request.SetRequestHeader("x-api-key", "YOUR_API_KEY");

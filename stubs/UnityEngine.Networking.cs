@@ -6,7 +6,7 @@ using System.Net.Http;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         public enum Result { InProgress, Success, ConnectionError, ProtocolError }
 
@@ -17,6 +17,7 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw uploadHandler;
         public DownloadHandlerBuffer downloadHandler;
         public Result result = Result.InProgress;
+        HttpResponseMessage response;
 
         public UnityWebRequest(string url, string method)
         {
@@ -40,7 +41,7 @@ namespace UnityEngine.Networking
             }
             try
             {
-                HttpResponseMessage response = client.Send(message);
+                response = client.Send(message);
                 downloadHandler.text = response.Content.ReadAsStringAsync().Result;
                 result = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
             }
@@ -51,6 +52,9 @@ namespace UnityEngine.Networking
             }
             return new UnityWebRequestAsyncOperation();
         }
+
+        // Releases the reply that the request holds.
+        public void Dispose() => response?.Dispose();
     }
 
     public class UnityWebRequestAsyncOperation { }
