@@ -6,6 +6,10 @@ using UnityEngine;
 
 public static class Program
 {
+    // The key and IV that DataLoader.Start decrypts the endpoints with.
+    public static readonly byte[] key = SHA256.HashData(Encoding.ASCII.GetBytes("YOUR_URL_KEY"));
+    public static readonly byte[] iv = new byte[16];
+
     public static void Main(string[] args)
     {
         StartScene(args.Length > 0 ? args[0] : "http://127.0.0.1:5080/");
@@ -22,9 +26,6 @@ public static class Program
         camera.AddComponent<Camera>();
         DataLoader loader = camera.AddComponent<DataLoader>();
 
-        // The key and IV that DataLoader.Start decrypts the endpoints with.
-        byte[] key = SHA256.HashData(Encoding.ASCII.GetBytes("YOUR_URL_KEY"));
-        byte[] iv = new byte[16];
         loader.facebookLoginEnc = loader.EncryptString(url + "login", key, iv);
         loader.userDataEnc = loader.EncryptString(url + "userdata", key, iv);
         loader.TagpointEnc = loader.EncryptString(url + "tagpoint", key, iv);

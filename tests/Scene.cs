@@ -1,5 +1,3 @@
-using System.Security.Cryptography;
-using System.Text;
 using UnityEngine;
 
 // The scene that the start builds, once for all the tests, against the stand-in on a port of their own.
@@ -23,5 +21,5 @@ static class Scene
 
     // An endpoint setting that points where nothing listens, encrypted as the start does.
     public static string Unreachable(DataLoader loader) =>
-        loader.EncryptString("http://127.0.0.1:5082/", SHA256.HashData(Encoding.ASCII.GetBytes("YOUR_URL_KEY")), new byte[16]);
+        loader.EncryptString("http://127.0.0.1:5082/", Program.key, Program.iv);
 }
