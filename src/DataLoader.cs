@@ -244,17 +244,17 @@ public class DataLoader : MonoBehaviour
         // The login reply is read by position, not by key. The order of fields in "user", "token"
         // and "advertise" must stay as the server sends it, or these values shift to the wrong
         // fields.
-        profileUpdateString = (string)jsonNode["data"]["user"][10];
-        paytmNumber = (string)jsonNode["data"]["user"][6];
+        profileUpdateString = jsonNode["data"]["user"][10];
+        paytmNumber = jsonNode["data"]["user"][6];
         PlayerPrefs.SetString("paytmNumberrr", paytmNumber);
         Debug.Log("==PaytmNumber===" + paytmNumber);
-        uniqueIdfacebook = (string)jsonNode["data"]["user"][7];
+        uniqueIdfacebook = jsonNode["data"]["user"][7];
         // The session token is element 2 of "token". The unique id is element 7 of "user". Both
         // are saved to PlayerPrefs for the later leaderboard and profile calls.
-        tokenfacebook = (string)jsonNode["data"]["token"][2];
+        tokenfacebook = jsonNode["data"]["token"][2];
 
-        string fullAds = (string)jsonNode["data"]["advertise"][6];
-        string videoAds = (string)jsonNode["data"]["advertise"][11];
+        string fullAds = jsonNode["data"]["advertise"][6];
+        string videoAds = jsonNode["data"]["advertise"][11];
 
         PlayerPrefs.SetString("full_ads", fullAds);
         PlayerPrefs.SetString("videoAds", videoAds);
@@ -277,16 +277,16 @@ public class DataLoader : MonoBehaviour
 
         Debug.Log("=====RequestBanner====");
         //Tag Informations
-        tag1 = (string)jsonNode["data"]["tag"][0][0];
-        tag2 = (string)jsonNode["data"]["tag"][1][0];
-        tag3 = (string)jsonNode["data"]["tag"][2][0];
-        tag4 = (string)jsonNode["data"]["tag"][3][0];
+        tag1 = jsonNode["data"]["tag"][0][0];
+        tag2 = jsonNode["data"]["tag"][1][0];
+        tag3 = jsonNode["data"]["tag"][2][0];
+        tag4 = jsonNode["data"]["tag"][3][0];
 
         //Point INformations
-        point1 = (string)jsonNode["data"]["tag"][0][2];
-        point2 = (string)jsonNode["data"]["tag"][1][2];
-        point3 = (string)jsonNode["data"]["tag"][2][2];
-        point4 = (string)jsonNode["data"]["tag"][3][2];
+        point1 = jsonNode["data"]["tag"][0][2];
+        point2 = jsonNode["data"]["tag"][1][2];
+        point3 = jsonNode["data"]["tag"][2][2];
+        point4 = jsonNode["data"]["tag"][3][2];
 
         Debug.Log("====tag1======" + tag1);
         Debug.Log("====tag2======" + tag2);
@@ -460,7 +460,7 @@ public class DataLoader : MonoBehaviour
 
 
             Debug.Log("========jsonNode.Count=========" + jsonNode["data"].Count);
-            nameUser = (string)jsonNode["data"][i][0];
+            nameUser = jsonNode["data"][i][0];
 
             // Masks the name as its first two characters, six asterisks, then the characters at
             // index 8 and 9. For example, a ten-character name "abcdefghij" shows as "ab******ij".
@@ -474,17 +474,17 @@ public class DataLoader : MonoBehaviour
             useNameText[i].text = useNameList[i];
 
           
-            countryUser = (string)jsonNode["data"][i][1];
+            countryUser = jsonNode["data"][i][1];
             countryList.Add(countryUser);
 
             Debug.Log("====Country-webservice======" + (string)jsonNode["data"][i][1]);
-            totalval = (string)jsonNode["data"][i][2];
+            totalval = jsonNode["data"][i][2];
             total.Add(totalval);
             totalText[i].text = total[i];
 
             // Prize amounts come from the separate "winner" array, matched to "data" by position
             // only. Row i's amount belongs to whoever sits at index i in "winner".
-            price1 = (string)jsonNode["winner"][i][1];
+            price1 = jsonNode["winner"][i][1];
             amount.Add(price1);
 
             // The shown currency suffix is fixed and does not depend on the country in the row.
