@@ -420,9 +420,6 @@ public class DataLoader : MonoBehaviour
         string LeaderBoardUnique = PlayerPrefs.GetString("unique");
         string LeaderboardToken = PlayerPrefs.GetString("token");
 
-        // The trimmed token is not used; the request sends the token exactly as saved.
-        string trimToken = LeaderboardToken.Trim(new char[] { '"' });
-
         Debug.Log("===trim===" + LeaderBoardUnique + "");
 
 

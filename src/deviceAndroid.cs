@@ -33,16 +33,14 @@ public class deviceAndroid : MonoBehaviour
                 AndroidJavaClass context_cls = new AndroidJavaClass("android.content.Context");
                 string context = context_cls.GetStatic<string>("TELEPHONY_SERVICE");
                 AndroidJavaObject phone_obj = currentActivity.Call<AndroidJavaObject>("getSystemService", context);
-                bool exCatched = false;
                 try
                 {
                     // Only on Android does this replace imei with the value from the telephony
                     // service. A failure, or no id, leaves the earlier identifier in place.
                     imei = phone_obj.Call<string>("getDeviceId") ?? imei;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    exCatched = true;
                 }
             }
             Debug.Log("IMEI: " + imei);
