@@ -13,7 +13,7 @@ public class DataLoader : MonoBehaviour
 {
 
     private string JsonDataString;
-    string jsonStrings;
+    string tagPointJson;
     public string OriginalJsonSite;
 
     public Text CountryName;
@@ -50,7 +50,7 @@ public class DataLoader : MonoBehaviour
     public int user_point2;
 
 
-    string jsonstringss;
+    string userDataJson;
 
     public Text deviceID;
     public string response;
@@ -67,7 +67,7 @@ public class DataLoader : MonoBehaviour
 
     public GameObject UserProfilePrefabs;
     public Transform UserprofilePrefabsTransform;
-    string jsonStringsa;
+    string leaderBoardJson;
     public Text[] useNameText;
     public string nameUser;
     public Text[] countryNameText;
@@ -329,7 +329,7 @@ public class DataLoader : MonoBehaviour
             Debug.Log("=======NewWay--uniqueId======" + uniqueIdfacebook);
 
             Debug.Log("=======getPaytmNumber======" + getpaytmNumber);
-            jsonstringss = "{\"token\":\"" + tokenTexo + "\",\"uniqueId\":\"" + uniqueTexo + "\",\"paytm_no\":\"" + getpaytmNumber + "\",\"country\":\"" + countryPaytm + "\"}";
+            userDataJson = "{\"token\":\"" + tokenTexo + "\",\"uniqueId\":\"" + uniqueTexo + "\",\"paytm_no\":\"" + getpaytmNumber + "\",\"country\":\"" + countryPaytm + "\"}";
             Debug.Log("GameManager-value-1-userData====" + uniqueTexo);
             Debug.Log("paytm=afterwebservicecall=======" + getpaytmNumber);
         }
@@ -338,15 +338,15 @@ public class DataLoader : MonoBehaviour
             string countryPaypal = "Other";
             string getpaypalNumber = PlayerPrefs.GetString("paypalId");
 
-            jsonstringss = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"paytm_no\":\"" + getpaypalNumber + "\",\"country\":\"" + countryPaypal + "\"}";
+            userDataJson = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"paytm_no\":\"" + getpaypalNumber + "\",\"country\":\"" + countryPaypal + "\"}";
             Debug.Log("GameManager-value-1-userdata====" + uniqueIdfacebook);
             Debug.Log("paypalId=afterwebservicecall=======" + getpaypalNumber);
 
         }
 
-        // If neither flag is set, the body is whatever an earlier call left in jsonstringss. On
+        // If neither flag is set, the body is whatever an earlier call left in userDataJson. On
         // the first call that is null, and this line throws.
-        byte[] byteData = Encoding.ASCII.GetBytes(jsonstringss.ToCharArray());
+        byte[] byteData = Encoding.ASCII.GetBytes(userDataJson.ToCharArray());
         using UnityWebRequest request = new UnityWebRequest(userDataDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
@@ -373,18 +373,18 @@ public class DataLoader : MonoBehaviour
         // count.
         if (InitMenuScript.tagint == 0 || MainMenuScript.howManyPlayers == 2)
         {
-            jsonStrings = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag3 + "\",\"point\":\"" + point3 + "\"}";
+            tagPointJson = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag3 + "\",\"point\":\"" + point3 + "\"}";
             Debug.Log("====DownloadHandlerbuffe-Tag-1=====" + tag3 + " " + point3);
         }
         else if (InitMenuScript.tagint == 1 || MainMenuScript.howManyPlayers == 4)
         {
-            jsonStrings = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag4 + "\",\"point\":\"" + point4 + "\"}";
+            tagPointJson = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag4 + "\",\"point\":\"" + point4 + "\"}";
             Debug.Log("====DownloadHandlerbuffe-Tag-2=====" + tag4 + " " + point4);
 
         }
         else if (InitMenuScript.tagint == 2)
         {
-            jsonStrings = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag1 + "\",\"point\":\"" + point1 + "\"}";
+            tagPointJson = "{\"token\":\"" + tokenfacebook + "\",\"uniqueId\":\"" + uniqueIdfacebook + "\",\"tagId\":\"" + tag1 + "\",\"point\":\"" + point1 + "\"}";
             Debug.Log("====DownloadHandlerbuffe-Tag-3=====" + tag1 + " " + point1);
         }
 
@@ -392,7 +392,7 @@ public class DataLoader : MonoBehaviour
 
         // If no branch matched, the body from the previous call is sent again. On the first call
         // it is null, and this line throws.
-        byte[] byteData = Encoding.ASCII.GetBytes(jsonStrings.ToCharArray());
+        byte[] byteData = Encoding.ASCII.GetBytes(tagPointJson.ToCharArray());
         using UnityWebRequest request = new UnityWebRequest(TagpointDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
@@ -423,10 +423,10 @@ public class DataLoader : MonoBehaviour
         Debug.Log("===trim===" + LeaderBoardUnique + "");
 
 
-        jsonStringsa = "{\"token\":\"" + LeaderboardToken + "\",\"uniqueId\":\"" + LeaderBoardUnique + "\" }";
+        leaderBoardJson = "{\"token\":\"" + LeaderboardToken + "\",\"uniqueId\":\"" + LeaderBoardUnique + "\" }";
         Debug.Log("====DownloadHandlerbuffe-Tag-1=====" + LeaderBoardUnique);
 
-        byte[] byteData = Encoding.ASCII.GetBytes(jsonStringsa.ToCharArray());
+        byte[] byteData = Encoding.ASCII.GetBytes(leaderBoardJson.ToCharArray());
         using UnityWebRequest request = new UnityWebRequest(LeadeBoardDec, "POST");
         request.uploadHandler = new UploadHandlerRaw(byteData);
         request.SetRequestHeader("Content-Type", "application/json");
