@@ -77,8 +77,8 @@ public class DataLoader : MonoBehaviour
     public Text[] amountText;
     public string amountUser;
     public GameObject[] leaderBoardGameobject;
-    private string uniqueTexo;
-    private string tokenTexo;
+    private string savedUniqueId;
+    private string savedToken;
 
     private string newUserName;
 
@@ -312,8 +312,8 @@ public class DataLoader : MonoBehaviour
     public IEnumerator UpdateUserData()
     {
 
-        uniqueTexo = PlayerPrefs.GetString("unique");
-        tokenTexo = PlayerPrefs.GetString("token");
+        savedUniqueId = PlayerPrefs.GetString("unique");
+        savedToken = PlayerPrefs.GetString("token");
 
         // Paytm sends the id and token saved in PlayerPrefs with the country fixed to "India".
         // PayPal sends the in-memory login values with "Other", but still under the "paytm_no"
@@ -329,8 +329,8 @@ public class DataLoader : MonoBehaviour
             Debug.Log("=======NewWay--uniqueId======" + uniqueIdfacebook);
 
             Debug.Log("=======getPaytmNumber======" + getpaytmNumber);
-            userDataJson = "{\"token\":\"" + tokenTexo + "\",\"uniqueId\":\"" + uniqueTexo + "\",\"paytm_no\":\"" + getpaytmNumber + "\",\"country\":\"" + countryPaytm + "\"}";
-            Debug.Log("GameManager-value-1-userData====" + uniqueTexo);
+            userDataJson = "{\"token\":\"" + savedToken + "\",\"uniqueId\":\"" + savedUniqueId + "\",\"paytm_no\":\"" + getpaytmNumber + "\",\"country\":\"" + countryPaytm + "\"}";
+            Debug.Log("GameManager-value-1-userData====" + savedUniqueId);
             Debug.Log("paytm=afterwebservicecall=======" + getpaytmNumber);
         }
         else if (DropdownScript.CheckPaypal == true)
